@@ -1,0 +1,27 @@
+using QuariNia.Revit.FramingExtensions4D.Classes.Utils;
+using QuariNia.Revit.FramingExtensions4D.Classes;
+
+namespace QuariNia.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Layout;
+
+/// <summary>
+/// Outer-sheathing counterpart of the inner tab. It has the same TAG, and "Tab2" selects the outer
+/// preview images.
+/// </summary>
+public class AdditionalOpeningOffsetOutterTabProvider : MouseMoveChangeImageTabBase
+{
+
+    public AdditionalOpeningOffsetOutterTabProvider()
+    {
+        TAG = "AdditionalOpeningOffsetTab";
+        DisplayName = FramingLocalizationUtils.GetString("globalCaptionOuterSheating", "");
+        BaseImagePath = ReourceConstants.ITEMPATCONSTS_TABS + @"SheathingLayout\";
+        BaseImageName = "Sheathing_LayoutTree_Tab2";
+        // Called only after the path and base name are set, so the defaults resolve to this tab's
+        // images.
+        SetDefaultImages();
+    }
+
+    public void RefreshTabImages(SheathingConfigurationVM settings)
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace QuariNia.Wpf.Controls.CustomControls.Panels;
+
+/// <summary>
+/// Vertical is the default value of the enum.
+/// </summary>
+public enum ScrollDirection
+{
+    Vertical,
+    Horizontal
+}
