@@ -1,0 +1,8 @@
+using QuariNia.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Base;
+
+namespace QuariNia.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels
+{
+    public class AsyncMainViewModel : ViewModelBaseForDetails
+    {
+    }
+}
