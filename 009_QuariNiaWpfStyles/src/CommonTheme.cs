@@ -1,0 +1,6 @@
+namespace QuariNia.Wpf.Styles
+{
+    public class CommonTheme : IThemeResources
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace QuariNia.Wpf.Extensions
+{
+    public class WpfStylesPreload
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace QuariNia.Wpf.Styles
+{
+    public enum ThemeType
+    {
+        Light,
+        Dark
+    }
+}
