@@ -1,0 +1,21 @@
+namespace QuariNia.Revit.FramingExtensions4D.Forms.RP;
+
+/// <summary>
+/// Caption, icon, tab tag, preview key and visibility of one node of the framing configuration tree.
+/// </summary>
+public class TreeNodeInfoVM
+{
+    public TreeNodeInfoVM(string displayName, string resourceImage, string tag, string previewResourceImage)
+    {
+        DisplayName = displayName;
+        ResourceImage = resourceImage;
+        TAG = tag;
+        PreviewResourceImage = previewResourceImage;
+    }
+
+    public string DisplayName { get; set; }
+    public string ResourceImage { get; set; }
+    public string TAG { get; set; }
+    public string PreviewResourceImage { get; set; }
+    public bool IsVisible { get; set; } = true;
+}
