@@ -13,7 +13,6 @@ using QuariNia.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Layout;
 using QuariNia.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Shared;
 using QuariNia.Utilities.ErrorLogUtils;
 using QuariNia.Wpf.Extensions.ObservableCollections;
-using MessageBoxEx;
 
 
 namespace QuariNia.Revit.FramingExtensions4D.Forms.PartConfiguration.VM;
@@ -59,7 +58,7 @@ public class PartOrSheathingConfigurationTreeWindowVM<T> : TreeWindowVM where T 
     {
         get
         {
-            if (GLOBAL_STATE.FRAME_HOST_TYPE == FrameHostType.Floor)
+            if (GLOBAL_STATE.FRAME_HOST_TYPE == FrameHostType.FloorFrame)
             {
 
                 return GLOBAL_STATE.IsSteelTool() ?
@@ -79,7 +78,7 @@ public class PartOrSheathingConfigurationTreeWindowVM<T> : TreeWindowVM where T 
     {
         get
         {
-            if (GLOBAL_STATE.FRAME_HOST_TYPE == FrameHostType.Floor)
+            if (GLOBAL_STATE.FRAME_HOST_TYPE == FrameHostType.FloorFrame)
             {
 
                 return GLOBAL_STATE.IsSteelTool() ?
@@ -102,7 +101,7 @@ public class PartOrSheathingConfigurationTreeWindowVM<T> : TreeWindowVM where T 
         bool isVisibleTreeOrTab = true;
         try
         {
-            if (GLOBAL_STATE.FRAME_HOST_TYPE == FrameHostType.Floor)
+            if (GLOBAL_STATE.FRAME_HOST_TYPE == FrameHostType.FloorFrame)
             {
                 if (!GLOBAL_SETTINGS.OPEN_ALL_TREE)
                 {

@@ -1,6 +1,5 @@
 using Ac.Mui;
 using QuariNia.CommonControls.UI.TreeConfiguration.Classes;
-using QuariNia.CommonControls.UI.TreeConfiguration.Model;
 using QuariNia.Revit.FramingExtensions4D.Classes.Utils;
 using QuariNia.Repository;
 using QuariNia.Revit.FramingExtensions4D.Forms.SmartDetails.Controllers;
@@ -8,9 +7,6 @@ using QuariNia.Revit.FramingExtensions4D.Forms.SmartDetails.Model;
 using QuariNia.Revit.FramingExtensions4D.Forms.SmartDetails.Model.Configurations;
 using QuariNia.Wpf.Extensions;
 using QuariNia.Wpf.Extensions.EventsHandlers.WeakAction;
-using QuariNia.Wpf.Styles.MainWindowStyles;
-using Prism.Commands;
-using Prism.Mvvm;
 using System.Dynamic;
 
 namespace QuariNia.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs

@@ -1,0 +1,26 @@
+using System.Globalization;
+using System.IO;
+
+namespace QuariNia.Revit.FramingExtensions4D.Classes.Utils
+{
+    /// <summary>
+    /// Image files made per language end their name in "_X", X standing for the language: the
+    /// current UI language's two-letter code takes its place, e.g. "Tree_2D_X.png" gives
+    /// "Tree_2D_EN.png" in English. Other names are given back unchanged.
+    /// </summary>
+    public static class LocalizedFileNameProvider
+    {
+        public static string GetLocalizedFileName(string fileName)
+        {
+            var extension = Path.GetExtension(fileName);
+            var name = fileName.Substring(0, fileName.Length - extension.Length);
+            if (!name.EndsWith("_X"))
+            {
+                return fileName;
+            }
+
+            var language = CultureInfo.CurrentUICulture.TwoLetterISOLanguageName.ToUpperInvariant();
+            return name.Substring(0, name.Length - 1) + language + extension;
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace QuariNia.CommonControls.UI.TreeConfiguration.Classes.Interfaces
+{
+    /// <summary>
+    /// A tab of a configuration tree node.
+    /// </summary>
+    public interface ITreeViewTabProvider
+    {
+        bool IsVisible { get; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace QuariNia.Repository.Configuration
+{
+    /// <summary>
+    /// A configuration kept as XML.
+    /// </summary>
+    public interface IXmlConfiguration
+    {
+    }
+}
