@@ -1,0 +1,8 @@
+namespace QuariNia.BimCore.Enums
+{
+    public enum ParameterSource
+    {
+        Type,
+        Instance
+    }
+}

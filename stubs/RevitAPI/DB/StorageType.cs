@@ -1,0 +1,9 @@
+// Stand-in for Revit's API (the host program, not rebuilt): only the members this code calls.
+namespace Autodesk.Revit.DB
+{
+    public enum StorageType
+    {
+        None,
+        Integer
+    }
+}
