@@ -1,0 +1,5 @@
+namespace QuariNia.Wpf.Controls;
+
+public class Preload
+{
+}
