@@ -1,0 +1,6 @@
+namespace QuariNia.Wpf.Common
+{
+    public class Preload
+    {
+    }
+}

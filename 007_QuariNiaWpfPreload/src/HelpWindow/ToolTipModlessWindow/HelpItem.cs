@@ -1,0 +1,6 @@
+namespace QuariNia.HelpWindow.ToolTipModlessWindow
+{
+    public class HelpItem
+    {
+    }
+}

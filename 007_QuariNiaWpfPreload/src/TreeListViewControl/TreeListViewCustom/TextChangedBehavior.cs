@@ -1,0 +1,6 @@
+namespace QuariNia.TreeListViewControl.TreeListViewCustom
+{
+    public class TextChangedBehavior
+    {
+    }
+}
