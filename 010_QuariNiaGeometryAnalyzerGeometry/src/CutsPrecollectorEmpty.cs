@@ -1,6 +1,4 @@
 using QuariNia.GeometryAnalyzer.GeometryParsers.BeamParsers.Interfaces;
-using QuariNia.GeometryAnalyzer.GeometryParsers.CutParsing.Circular;
-using QuariNia.GeometryAnalyzer.GeometryParsers.CutParsing.Rectangular;
 using QuariNia.GeometryAnalyzer.Models;
 using System.Collections.Generic;
 

@@ -1,0 +1,5 @@
+namespace QuariNia.GeometryAnalyzer.GeometryParsers.BeamParsers.Interfaces;
+
+public interface IParsedElement
+{
+}

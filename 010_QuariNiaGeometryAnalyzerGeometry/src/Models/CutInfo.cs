@@ -1,0 +1,5 @@
+namespace QuariNia.GeometryAnalyzer.Models;
+
+public class CutInfo
+{
+}

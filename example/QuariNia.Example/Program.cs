@@ -1,0 +1,36 @@
+using System;
+using System.Linq;
+using Autodesk.Revit.DB;
+using QuariNia.Geometry;
+using QuariNia.Utilities.AppDomainUtils;
+using QuariNia.Utilities.ColorUtilities;
+
+namespace QuariNia.Example
+{
+    public class ExampleSettings
+    {
+        public string Host { get; set; }
+    }
+
+    public static class Program
+    {
+        public static void Main()
+        {
+            var color = ColorRGB.FromHSL(0.25, 1, 0.5);
+            Console.WriteLine($"Colour from HSL (0.25, 1, 0.5): ({color.R}, {color.G}, {color.B}, {color.A})");
+
+            var lines = new[]
+            {
+                Line.CreateBound(new XYZ(0, 0, 0), new XYZ(8, 0, 0)),
+                Line.CreateBound(new XYZ(0, 0, 0), new XYZ(8, 0, 0)),
+                Line.CreateBound(new XYZ(0, 0, 0), new XYZ(0, 8, 0))
+            };
+            Console.WriteLine($"Distinct lines of three: {lines.Distinct(new LineComparer()).Count()}");
+
+            ApplicationData.SerializeXml(new ExampleSettings { Host = "Wall" }, "example-settings.xml");
+            var settings = (ExampleSettings)ApplicationData.DeserializeXml(typeof(ExampleSettings), "example-settings.xml");
+            Console.WriteLine($"{Ac.Mui.Localization.GetString("exampleCaptionSettings")}: {settings.Host} ({ApplicationData.GetFilePath("example-settings.xml")})");
+            ApplicationData.DeleteFile("example-settings.xml");
+        }
+    }
+}
