@@ -1,8 +1,4 @@
-using QuariNia.BimCore.Text;
-using QuariNia.Common.Logger;
-using QuariNia.ElementExtentions;
 using QuariNia.ElementUtils;
-using QuariNia.GeometryAnalyzer;
 using QuariNia.Revit.FramingDimensioning.BusinessLogic.Model.Rule;
 using QuariNia.Revit.FramingDimensioning.DataAccess.Repositories;
 using Autodesk.Revit.DB;

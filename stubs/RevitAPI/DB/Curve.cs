@@ -14,6 +14,11 @@ namespace Autodesk.Revit.DB
         {
             return _endPoints[index];
         }
+
+        public Reference GetEndPointReference(int index)
+        {
+            return new Reference(_endPoints[index]);
+        }
     }
 
     public class Line : Curve

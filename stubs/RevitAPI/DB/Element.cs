@@ -33,5 +33,7 @@ namespace Autodesk.Revit.DB
         public ElementId Id { get; set; } = ElementId.InvalidElementId;
 
         public string Name { get; set; } = "";
+
+        public Location Location { get; set; }
     }
 }
