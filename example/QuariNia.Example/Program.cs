@@ -1,7 +1,12 @@
 using System;
 using System.Linq;
 using Autodesk.Revit.DB;
+using Autodesk.Revit.UI;
+using QuariNia.ElementUtils;
 using QuariNia.Geometry;
+using QuariNia.Revit.FramingDimensioning.BusinessLogic.Measure.ElementMeasurers;
+using QuariNia.Revit.FramingDimensioning.BusinessLogic.Model.Rule;
+using QuariNia.Revit.FramingDimensioning.DataAccess.Repositories;
 using QuariNia.Utilities.AppDomainUtils;
 using QuariNia.Utilities.ColorUtilities;
 
@@ -31,6 +36,11 @@ namespace QuariNia.Example
             var settings = (ExampleSettings)ApplicationData.DeserializeXml(typeof(ExampleSettings), "example-settings.xml");
             Console.WriteLine($"{Ac.Mui.Localization.GetString("exampleCaptionSettings")}: {settings.Host} ({ApplicationData.GetFilePath("example-settings.xml")})");
             ApplicationData.DeleteFile("example-settings.xml");
+
+            var doc = new Document();
+            var stud = doc.Add(new Element { Location = new LocationCurve(Line.CreateBound(new XYZ(0, 0, 0), new XYZ(0, 0, 8))) });
+            var measurer = new SingleElementMeasurerGeneric(new DocumentContainer(new UIDocument(doc)), new ElementMeasureRule(doc.Add(new DimensionType())), new DimensionTypesRepository(doc), doc.Add(new View()));
+            Console.WriteLine($"Stud measured: {measurer.Measure(stud).Single().Value} ft");
         }
     }
 }
