@@ -4,6 +4,8 @@ using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 using QuariNia.ElementUtils;
 using QuariNia.Geometry;
+using QuariNia.Revit.Extentions.Common.Controls.SortMarkClasses.HellperClasses;
+using QuariNia.Revit.Extentions.Forms;
 using QuariNia.Revit.FramingDimensioning.BusinessLogic.Measure.ElementMeasurers;
 using QuariNia.Revit.FramingDimensioning.BusinessLogic.Model.Rule;
 using QuariNia.Revit.FramingDimensioning.DataAccess.Repositories;
@@ -41,6 +43,12 @@ namespace QuariNia.Example
             var stud = doc.Add(new Element { Location = new LocationCurve(Line.CreateBound(new XYZ(0, 0, 0), new XYZ(0, 0, 8))) });
             var measurer = new SingleElementMeasurerGeneric(new DocumentContainer(new UIDocument(doc)), new ElementMeasureRule(doc.Add(new DimensionType())), new DimensionTypesRepository(doc), doc.Add(new View()));
             Console.WriteLine($"Stud measured: {measurer.Measure(stud).Single().Value} ft");
+
+            var sortMark = AdditionalCalculatedParamInfoUtils.ConstructSortMarkNumberParameterData();
+            Console.WriteLine($"Sort-mark entries: {AdditionalCalculatedParamInfoUtils.ConstructByConfigurationParamInfo().Name}, {AdditionalCalculatedParamInfoUtils.ConstructCreateSharedParamParamInfo().Name}, {sortMark.Name} (read-only {sortMark.IsReadOnly})");
+            var failures = new FailuresAccessor();
+            failures.AddFailure(new FailureMessageAccessor(BuiltInFailures.FamilyFailures.CannotMakeTypeCB));
+            Console.WriteLine($"Cannot-make-type failure: {new CantReplaceWarningSwallower().PreprocessFailures(failures)}");
         }
     }
 }
