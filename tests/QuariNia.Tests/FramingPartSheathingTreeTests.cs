@@ -5,6 +5,7 @@ using System.Threading;
 using QuariNia.CommonControls.UI.TreeConfiguration.Classes;
 using QuariNia.Revit.FramingExtensions4D.Classes.Utils;
 using QuariNia.Revit.FramingExtensions4D.Forms;
+using QuariNia.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.MessageViewModels;
 using QuariNia.Revit.FramingExtensions4D.Forms.PartConfiguration.VM;
 using QuariNia.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc;
 using QuariNia.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.F;
@@ -222,6 +223,40 @@ namespace QuariNia.Tests
             {
                 Thread.CurrentThread.CurrentUICulture = culture;
             }
+        }
+
+        [Fact]
+        public void NamePromptOkClosesWithTrueAndIsRequeriedWhenTheValueChanges()
+        {
+            var prompt = new GetValueViewModel("Old");
+            bool? closed = null;
+            var requeried = 0;
+            prompt.Close += x => closed = x;
+            prompt.OkCommand.CanExecuteChanged += (s, e) => requeried++;
+
+            prompt.Value = "New";
+            prompt.OkCommand.Execute(null);
+
+            Assert.Equal(1, requeried);
+            Assert.True(closed);
+        }
+
+        [Theory]
+        [InlineData("Old", null, "New", true)]
+        [InlineData("Old", null, "Old", false)]
+        [InlineData("Old", "Default|New", "New", false)]
+        [InlineData("Old", "Default", "default", true)]
+        [InlineData("Old", null, "a/b", false)]
+        [InlineData("Old", null, " ", false)]
+        [InlineData("", null, "", false)]
+        public void NamePromptOkNeedsANewUnreservedValidFileName(string initial, string reserved, string value, bool ok)
+        {
+            var prompt = new GetValueViewModel(initial);
+            prompt.SetReservedValues(reserved?.Split('|'));
+
+            prompt.Value = value;
+
+            Assert.Equal(ok, prompt.OkCommand.CanExecute(null));
         }
     }
 }
