@@ -1,7 +1,6 @@
 using System.CodeDom.Compiler;
 using System.Windows;
 using System.Windows.Controls;
-using QuariNia.Revit.FramingExtensions4D.Forms.AbstractFramingDimensioning.UI.ViewModels;
 using QuariNia.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels;
 
 namespace QuariNia.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views

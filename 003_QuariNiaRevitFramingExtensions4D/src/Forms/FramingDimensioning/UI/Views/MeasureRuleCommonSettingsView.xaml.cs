@@ -1,7 +1,6 @@
 using System.CodeDom.Compiler;
 using System.Windows;
 using System.Windows.Controls;
-using GongSolutions.Wpf.DragDrop;
 
 namespace QuariNia.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
 {

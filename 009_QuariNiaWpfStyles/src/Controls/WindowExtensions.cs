@@ -1,0 +1,31 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Windows;
+using System.Windows.Interop;
+
+namespace QuariNia.Wpf.Styles.Controls
+{
+    public static class WindowExtensions
+    {
+        private const int GWL_STYLE = -16;
+        private const int WS_MAXIMIZEBOX = 0x10000;
+        private const int WS_MINIMIZEBOX = 0x20000;
+
+        [DllImport("user32.dll")]
+        private static extern int GetWindowLong(IntPtr hwnd, int index);
+
+        [DllImport("user32.dll")]
+        private static extern int SetWindowLong(IntPtr hwnd, int index, int value);
+
+        /// <summary>
+        /// Clears the minimize and maximize bits of the window style. The window needs its handle,
+        /// so call this from SourceInitialized on.
+        /// </summary>
+        public static void HideMinimizeAndMaximizeButtons(this Window window)
+        {
+            IntPtr hwnd = new WindowInteropHelper(window).Handle;
+            int style = GetWindowLong(hwnd, GWL_STYLE);
+            SetWindowLong(hwnd, GWL_STYLE, style & ~WS_MAXIMIZEBOX & ~WS_MINIMIZEBOX);
+        }
+    }
+}
