@@ -14,6 +14,8 @@ namespace Autodesk.Revit.DB
 
         public Creation.Document Create { get; }
 
+        internal IEnumerable<Element> Elements => _elements.Values;
+
         public Element GetElement(ElementId id)
         {
             _elements.TryGetValue(id, out Element element);

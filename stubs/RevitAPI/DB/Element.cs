@@ -35,5 +35,7 @@ namespace Autodesk.Revit.DB
         public string Name { get; set; } = "";
 
         public Location Location { get; set; }
+
+        public Category Category { get; set; }
     }
 }

@@ -1,0 +1,9 @@
+namespace QuariNia.Revit.FramingExtensions4D.Forms.SmartDetails.Model
+{
+    public enum DetailPlacementType
+    {
+        Undefined,
+        PointBased,
+        LineBased
+    }
+}

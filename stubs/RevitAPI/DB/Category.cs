@@ -1,0 +1,8 @@
+// Stand-in for Revit's API (the host program, not rebuilt): only the members this code calls.
+namespace Autodesk.Revit.DB
+{
+    public class Category
+    {
+        public BuiltInCategory BuiltInCategory { get; set; }
+    }
+}
