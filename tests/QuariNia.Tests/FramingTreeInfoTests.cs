@@ -84,6 +84,7 @@ namespace QuariNia.Tests
             Assert.Equal(Tree + @"FloorFrame\ContinuousNoging.png", info.Nogging2.ResourceImage);
             Assert.Equal("FloorWallFrame", info.CommonSettings.PreviewResourceImage);
             Assert.Equal("FloorOpeningFrame", info.WallFraming.PreviewResourceImage);
+            Assert.Equal("FloorWindowFraming", info.WindowFraming.PreviewResourceImage);
             Assert.Equal("Bridging", info.Nogging2.PreviewResourceImage);
             Assert.Equal("Bracing", info.Brace.PreviewResourceImage);
         }
@@ -196,6 +197,7 @@ namespace QuariNia.Tests
         [InlineData(CT.Wood, FrameHostType.WallFrame, "WindowFraming", StudType.KingStud, "WindowFraming_King_Studs")]
         [InlineData(CT.Wood, FrameHostType.FloorFrame, "OpeningFraming", StudType.TopSupportHeaderStud, "FloorWindowFraming_Header")]
         [InlineData(CT.Wood, FrameHostType.RoofFrame, "DoorFraming", StudType.SillStud, "FloorWindowFraming_Sill")]
+        [InlineData(CT.Wood, FrameHostType.RoofFrame, "WindowFraming", StudType.VerticalStud, "RoofWindowFraming")]
         [InlineData(CT.WoodLog, FrameHostType.WallFrame, "DoorFraming", StudType.BottomCripleStud, "LogWallFraming_Bottom_Plate_Cut")]
         [InlineData(CT.Siding, FrameHostType.WallFrame, "Bottom_Plate_Cut", StudType.BottomStud, "LogWallFraming_Bottom_Plate_Cut")]
         [InlineData(CT.VerticalSiding, FrameHostType.WallFrame, "Bottom_Plate__Not_Cut", StudType.BottomStud, "VerticalSidingWallFraming_Bottom_Plate__Not_Cut")]

@@ -26,7 +26,7 @@ public class TreeNodesInfoVM
 
     private TreeNodeInfoVM _windowFraming = new(FramingLocalizationUtils.GetString("globalCaptionWindowFraming", ""),
         @"pack://application:,,,/QuariNia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\Window_Framing.png",
-        "WindowFraming", @"pack://application:,,,/QuariNia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\Window_Framing.png");
+        "WindowFraming", "WindowFraming");
 
     private TreeNodeInfoVM _doorFraming = new(FramingLocalizationUtils.GetString("globalCaptionDoorFraming", ""),
         @"pack://application:,,,/QuariNia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\Door_Framing.png",

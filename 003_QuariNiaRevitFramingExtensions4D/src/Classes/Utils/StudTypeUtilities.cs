@@ -1,6 +1,6 @@
 using Autodesk.Revit.DB.Structure;
+using QuariNia.Revit.FramingExtensions4D.Classes.DataClasses;
 using QuariNia.Revit.FramingExtensions4D.Classes.Mark;
-using static QuariNia.Revit.FramingExtensions4D.Classes.DataClasses.Config;
 
 namespace QuariNia.Revit.FramingExtensions4D.Classes.Utils
 {
@@ -10,7 +10,7 @@ namespace QuariNia.Revit.FramingExtensions4D.Classes.Utils
         /// Localized name of the member role, key "enumStudType" + member name; steel plates and
         /// noggings have their own names (tracks, bridging), key suffix "Steel".
         /// </summary>
-        public static string GetEnumName(StudType studType, ConfigurationType configurationType, StructuralMaterialType materialType, string tabTag)
+        public static string GetEnumName(StudType studType, Config.ConfigurationType configurationType, StructuralMaterialType materialType, string tabTag)
         {
             var key = "enumStudType" + studType;
             if (materialType == StructuralMaterialType.Steel &&
