@@ -10,7 +10,6 @@ using QuariNia.Wpf.Extensions.ObservableCollections;
 using QuariNia.Revit.FramingExtensions4D.Classes.Utils;
 using QuariNia.CommonControls.UI.TreeConfiguration;
 using System.Windows.Controls;
-using System.Windows;
 using QuariNia.Wpf.Extensions.EventsHandlers.WeakAction;
 
 namespace QuariNia.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc;
