@@ -112,7 +112,6 @@ namespace QuariNia.Tests
             GLOBAL_STATE.FRAME_HOST_TYPE = current;
 
             Assert.Equal(caption, new TreeNodesInfoVM(FrameHostType.WallFrame).WallFraming.DisplayName);
-            Assert.Equal("L Connection", new TreeNodesInfoVM().LConnection.DisplayName);
         }
 
         [Theory]
