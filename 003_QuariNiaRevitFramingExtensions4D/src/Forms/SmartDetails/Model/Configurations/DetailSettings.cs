@@ -2,11 +2,11 @@ using Autodesk.Revit.DB;
 
 namespace QuariNia.Revit.FramingExtensions4D.Forms.SmartDetails.Model.Configurations
 {
+    /// <summary>
+    /// Set by the tool when it starts.
+    /// </summary>
     public static class DetailSettings
     {
-        /// <summary>
-        /// The document the smart details work in.
-        /// </summary>
         public static Document doc;
     }
 }
