@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
+using QuariNia.CommonControls.UI.TreeConfiguration.Classes;
 using QuariNia.ElementUtils;
 using QuariNia.Geometry;
 using QuariNia.Revit.Extentions.Common.Controls.SortMarkClasses.HellperClasses;
@@ -9,6 +10,10 @@ using QuariNia.Revit.Extentions.Forms;
 using QuariNia.Revit.FramingDimensioning.BusinessLogic.Measure.ElementMeasurers;
 using QuariNia.Revit.FramingDimensioning.BusinessLogic.Model.Rule;
 using QuariNia.Revit.FramingDimensioning.DataAccess.Repositories;
+using QuariNia.Revit.FramingExtensions4D.Classes.Utils;
+using QuariNia.Revit.FramingExtensions4D.Forms;
+using QuariNia.Revit.FramingExtensions4D.Forms.PartConfiguration.VM;
+using QuariNia.Revit.FramingExtensions4D.Forms.RP;
 using QuariNia.Utilities.AppDomainUtils;
 using QuariNia.Utilities.ColorUtilities;
 
@@ -49,6 +54,18 @@ namespace QuariNia.Example
             var failures = new FailuresAccessor();
             failures.AddFailure(new FailureMessageAccessor(BuiltInFailures.FamilyFailures.CannotMakeTypeCB));
             Console.WriteLine($"Cannot-make-type failure: {new CantReplaceWarningSwallower().PreprocessFailures(failures)}");
+
+            GLOBAL_STATE.FRAME_HOST_TYPE = FrameHostType.FloorFrame;
+            var floor = TreeNodesInfoVM.GetFloorInfo();
+            var floorNodes = typeof(TreeNodesInfoVM).GetProperties().Where(p => p.PropertyType == typeof(TreeNodeInfoVM)).Select(p => (TreeNodeInfoVM)p.GetValue(floor));
+            Console.WriteLine("Floor framing tree: " + string.Join(" | ", floorNodes.Where(x => x.IsVisible).Select(x => x.DisplayName)));
+
+            GLOBAL_STATE.FRAME_HOST_TYPE = FrameHostType.WallFrame;
+            var sheathingTree = new PartOrSheathingConfigurationTreeWindowVM<SheathingConfigurationVM>(new SheathingConfigurationVM());
+            foreach (var node in sheathingTree.TreeNodes.Where(x => x.IsVisible))
+            {
+                Console.WriteLine($"Sheathing tree node {node.DisplayName}: " + string.Join(" | ", node.VerticalListViewItems.Cast<TreeViewTabProviderBase>().Select(x => x.DisplayName)));
+            }
         }
     }
 }
