@@ -1,7 +1,5 @@
 using System;
-using System.Globalization;
 using System.Linq;
-using System.Threading;
 using QuariNia.CommonControls.UI.TreeConfiguration.Classes;
 using QuariNia.Revit.FramingExtensions4D.Classes.Utils;
 using QuariNia.Revit.FramingExtensions4D.Forms;
@@ -14,6 +12,7 @@ using QuariNia.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Layout;
 using QuariNia.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Shared;
 using QuariNia.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs;
 using QuariNia.Wpf.Extensions.EventsHandlers.WeakAction;
+using QuariNia.Utilities.AppDomainUtils;
 using Xunit;
 
 namespace QuariNia.Tests
@@ -203,8 +202,7 @@ namespace QuariNia.Tests
         [Fact]
         public void CallerCaptionTabsAndSmartDetailsTabsTakeTheirCaptionsAndLocalizedImages()
         {
-            var culture = Thread.CurrentThread.CurrentUICulture;
-            Thread.CurrentThread.CurrentUICulture = new CultureInfo("de-DE");
+            ConfigAppDomain.SetDesiredLanguage("de");
             try
             {
                 var nesting = new SheathingNestingConfigTab("noSuchKey", "Nesting", "globalCaptionOuterSheating", "x");
@@ -221,7 +219,7 @@ namespace QuariNia.Tests
             }
             finally
             {
-                Thread.CurrentThread.CurrentUICulture = culture;
+                ConfigAppDomain.SetDesiredLanguage("");
             }
         }
 

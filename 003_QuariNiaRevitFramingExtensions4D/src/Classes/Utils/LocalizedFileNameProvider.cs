@@ -1,11 +1,11 @@
-using System.Globalization;
 using System.IO;
+using QuariNia.Utilities.AppDomainUtils;
 
 namespace QuariNia.Revit.FramingExtensions4D.Classes.Utils
 {
     /// <summary>
     /// Image files made per language end their name in "_X", X standing for the language: the
-    /// current UI language's two-letter code takes its place, e.g. "Tree_2D_X.png" gives
+    /// desired language's two-letter code takes its place, e.g. "Tree_2D_X.png" gives
     /// "Tree_2D_EN.png" in English. Other names are given back unchanged.
     /// </summary>
     public static class LocalizedFileNameProvider
@@ -19,7 +19,7 @@ namespace QuariNia.Revit.FramingExtensions4D.Classes.Utils
                 return fileName;
             }
 
-            var language = CultureInfo.CurrentUICulture.TwoLetterISOLanguageName.ToUpperInvariant();
+            var language = ConfigAppDomain.GetDesiredLanguage().ToUpperInvariant();
             return name.Substring(0, name.Length - 1) + language + extension;
         }
     }
