@@ -10,7 +10,7 @@ namespace Autodesk.Revit.DB
         public double? Value { get; internal set; }
     }
 
-    public class DimensionType : Element
+    public class DimensionType : ElementType
     {
     }
 }
