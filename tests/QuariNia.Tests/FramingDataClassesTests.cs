@@ -1,27 +1,11 @@
 using QuariNia.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig;
 using QuariNia.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.OpeningModel.Configurations.LayeredTypes;
-using QuariNia.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.OpeningModel.JoinedOpening;
-using QuariNia.Revit.FramingExtensions4D.Classes.DataClasses.Opening.OpeningModel.Configurations;
 using Xunit;
 
 namespace QuariNia.Tests
 {
     public class FramingDataClassesTests
     {
-        [Fact]
-        public void JoinedCrippleSettingsCopiesOnlyTheTopCrippleValues()
-        {
-            var joined = new JoinedCrippleSettings(new TopCrippleSettings { PlaceCripples = true, Spacing = 0.4 });
-            var fromJoined = new JoinedCrippleSettings(new JoinedCrippleSettings(new TopCrippleSettings { Spacing = 0.6 })
-                { StartOffset = 2, TopCripplesPlacingByVirtualHeader = true });
-
-            Assert.True(joined.PlaceCripples);
-            Assert.Equal(0.4, joined.Spacing);
-            Assert.Equal(0.6, fromJoined.Spacing);
-            Assert.Equal(0, fromJoined.StartOffset);
-            Assert.False(fromJoined.TopCripplesPlacingByVirtualHeader);
-        }
-
         [Theory]
         [InlineData("Beam", "Fam", "u1", true)]
         [InlineData("Beam", "Fam", "u2", false)]

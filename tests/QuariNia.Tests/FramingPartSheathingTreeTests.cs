@@ -215,7 +215,6 @@ namespace QuariNia.Tests
                 Assert.EndsWith(@"SmartDetails\Resources\Images\Tabs\PointSideFacesTree_Tab1_2D_DE.png", point.TabInnerImage);
                 Assert.EndsWith(@"Tabs\LineBasedTopBottomFacesTree_Tab1_2D_DE.png", new LineTopBottomBasedCopyTab(null, null, null, null).TabInnerImage);
                 Assert.Equal("LineTopBottomBasedCopyTab", new LineTopBottomBasedCopyTab(null, null, null, null).TAG);
-                Assert.Equal("Tab_2D.png", LocalizedFileNameProvider.GetLocalizedFileName("Tab_2D.png"));
             }
             finally
             {

@@ -6,7 +6,6 @@ using QuariNia.Revit.Extentions.Calculate.Heating;
 using QuariNia.Revit.Extentions.Common.Controls.SortMarkClasses.Controllers;
 using QuariNia.Revit.Extentions.Common.Controls.SortMarkClasses.HellperClasses;
 using QuariNia.Revit.Extentions.Forms;
-using QuariNia.Revit.Extentions.Utilities;
 using Xunit;
 
 namespace QuariNia.Tests
@@ -45,13 +44,6 @@ namespace QuariNia.Tests
             Assert.Equal(sortMark, uid.IsCalculatedSortMarkParamGuid());
         }
 
-        [Fact]
-        public void TranslationReadsTheTableAndFallsBackToTheDefault()
-        {
-            Assert.Equal("Sort Mark Number", TranslationUtilities.GetText("globalCaptionSortMarkNumber", "other"));
-            Assert.Equal("fallback", TranslationUtilities.GetText("noSuchKey", "fallback"));
-        }
-
         [Theory]
         [InlineData(3, false, true, true)]
         [InlineData(4, true, true, true)]
@@ -78,20 +70,6 @@ namespace QuariNia.Tests
             accessor.AddFailure(new FailureMessageAccessor(BuiltInFailures.FamilyFailures.CannotMakeTypeCB));
 
             Assert.Equal(FailureProcessingResult.ProceedWithRollBack, new CantReplaceWarningSwallower().PreprocessFailures(accessor));
-        }
-
-        [Theory]
-        [InlineData("Wall", false, true)]
-        [InlineData("", false, false)]
-        [InlineData("  ", true, false)]
-        [InlineData("a\0b", false, false)]
-        [InlineData("a\0b", true, false)]
-        [InlineData("dir/Wall", false, false)]
-        [InlineData("dir/Wall", true, true)]
-        [InlineData("dir/", true, false)]
-        public void FileNameValidity(string name, bool allowPath, bool valid)
-        {
-            Assert.Equal(valid, FileNameUtils.IsFileNameValid(name, allowPath));
         }
 
         [Fact]

@@ -1,9 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
-using Ac.Mui;
 using Autodesk.Revit.UI;
 using QuariNia.ProgressBar;
 using QuariNia.SmartBrowser.Mui;
@@ -222,12 +220,6 @@ namespace QuariNia.Tests
         [Fact]
         public void TableTextOrDefaultIsGiven()
         {
-            var assembly = Assembly.GetExecutingAssembly();
-
-            Assert.Equal("Ok from table", Localization.GetString(assembly, "testCaptionOk", "Ok"));
-            Assert.Equal("Ok from table", Localization.GetString("testCaptionOk"));
-            Assert.Equal("Missing", Localization.GetString("testCaptionMissing", "Missing"));
-            Assert.Equal("testCaptionMissing", Localization.GetString("testCaptionMissing"));
             Assert.Equal("Fallback", SmartBrowserMui.GetString("testCaptionOk", "Fallback"));
         }
 

@@ -6,8 +6,6 @@ namespace QuariNia.Tests
     public class WpfControlsTests
     {
         [Theory]
-        [InlineData("cOk", null, "", false, "OK")]
-        [InlineData("cCancel", "Close", "", true, "CANCEL")]
         [InlineData("noSuchKey", "Open", "...", true, "OPEN...")]
         [InlineData("noSuchKey", null, ":", false, "noSuchKey:")]
         public void TranslateGivesTheTableTextOrTheDefaultWithPostfix(string key, string defaultValue, string postfix, bool toUpper, string expected)

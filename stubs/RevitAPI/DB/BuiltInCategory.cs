@@ -4,9 +4,6 @@ namespace Autodesk.Revit.DB
     public enum BuiltInCategory
     {
         INVALID,
-        OST_GenericModel,
-        OST_SpecialityEquipment,
-        OST_StructConnections,
         OST_DuctFitting,
         OST_PipeFitting,
         OST_FabricationDuctwork

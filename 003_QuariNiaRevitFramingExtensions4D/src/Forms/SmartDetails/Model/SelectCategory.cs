@@ -5,9 +5,6 @@ namespace QuariNia.Revit.FramingExtensions4D.Forms.SmartDetails.Model
     /// </summary>
     public enum SelectCategory
     {
-        GenericModels,
-        SpecialtyEquipment,
-        StructuralConnections,
         DuctFittings,
         PipeFittings,
         FabricationDuctwork

@@ -14,12 +14,6 @@ namespace QuariNia.Revit.FramingExtensions4D.Forms.SmartDetails.Model
         {
             switch (category)
             {
-                case SelectCategory.GenericModels:
-                    return new[] { BuiltInCategory.OST_GenericModel };
-                case SelectCategory.SpecialtyEquipment:
-                    return new[] { BuiltInCategory.OST_SpecialityEquipment };
-                case SelectCategory.StructuralConnections:
-                    return new[] { BuiltInCategory.OST_StructConnections };
                 case SelectCategory.DuctFittings:
                     return new[] { BuiltInCategory.OST_DuctFitting };
                 case SelectCategory.PipeFittings:

@@ -4,12 +4,8 @@ namespace QuariNia.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewMo
 {
     public class DimensionConfigurationMainViewModel : ViewModelBaseForDetails
     {
-        public bool IsLoaded { get; private set; }
-
         public void Load()
         {
-            IsLoaded = true;
-            OnPropertyChanged(nameof(IsLoaded));
         }
     }
 }

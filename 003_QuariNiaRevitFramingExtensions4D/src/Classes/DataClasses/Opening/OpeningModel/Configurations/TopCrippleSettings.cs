@@ -5,7 +5,5 @@ namespace QuariNia.Revit.FramingExtensions4D.Classes.DataClasses.Opening.Opening
     /// </summary>
     public class TopCrippleSettings
     {
-        public bool PlaceCripples { get; set; }
-        public double Spacing { get; set; }
     }
 }
