@@ -83,6 +83,9 @@ namespace QuariNia.Tests
             Assert.Equal(Path.Combine(folder, "a2.xml"), Path.GetFullPath(ApplicationData.GetFileName(@"Sub\a.xml", ApplicationData.FileExistsAction.AddIndex)));
             ApplicationData.GetFileName(@"Sub\a.xml", ApplicationData.FileExistsAction.Delete);
             Assert.False(File.Exists(path));
+
+            File.WriteAllText(ApplicationData.GetFileNameInFolder("b.xml", Path.Combine(folder, "New"), ApplicationData.FileExistsAction.None), "x");
+            Assert.True(File.Exists(Path.Combine(folder, "New", "b.xml")));
         }
 
         [Fact]

@@ -252,8 +252,8 @@ public class ApplicationData
     }
 
     /// <summary>
-    /// If Folder is missing, the segments created beneath it come from FileName, including the file
-    /// name itself, so a folder may be created where the file should go.
+    /// If Folder is missing, it is created with the subfolders that FileName names before the file
+    /// name itself.
     /// </summary>
     public static string GetFileNameInFolder(string FileName, string Folder, FileExistsAction fileExistsAction)
     {
@@ -267,11 +267,11 @@ public class ApplicationData
 
             for (int i = 0; i <= dirs.Length - 1; i++)
             {
-                created = created + "\\" + dirs[i];
                 if (!System.IO.Directory.Exists(created))
                 {
                     System.IO.Directory.CreateDirectory(created);
                 }
+                created = created + "\\" + dirs[i];
 
             }
         }
@@ -631,8 +631,8 @@ public class ApplicationData
         return true;
     }
     /// <summary>
-    /// Any exception, including from path building or folder creation, becomes null, the same
-    /// result as a missing file; catchExceptions is not read.
+    /// With catchExceptions, any exception, including from path building or folder creation,
+    /// becomes null, the same result as a missing file.
     /// </summary>
     public static object DeserializeXml(System.Type oSerializationClass, string sFileName, bool catchExceptions)
     {
@@ -647,7 +647,7 @@ public class ApplicationData
             return null;
 
         }
-        catch (System.Exception ex) { }
+        catch (System.Exception ex) when (catchExceptions) { }
         return null;
     }
     public static object DeserializeXmlFromPath(System.Type oSerializationClass, string fullPath, bool useCanDeserializeToCheck = false)
