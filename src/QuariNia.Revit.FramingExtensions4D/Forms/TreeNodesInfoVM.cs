@@ -2,6 +2,7 @@ using QuariNia.Revit.FramingExtensions4D.Classes.DataClasses;
 using QuariNia.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig;
 using QuariNia.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel;
 using QuariNia.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.Noggings;
+using QuariNia.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.Openings;
 using QuariNia.Revit.FramingExtensions4D.Classes.Mark;
 using QuariNia.Revit.FramingExtensions4D.Classes.Utils;
 using QuariNia.Revit.FramingExtensions4D.Forms.RP;
@@ -1436,18 +1437,18 @@ public class TreeNodesInfoVM
                                     // Nogging rows add a Roman numeral suffix from their index.
                                     // The helper name says the first index gets none, so repeated
                                     // rows read as "Name", "Name II" and so on.
-                                    if (parameter is NoggingInfoVM)
+                                    if (parameter is NoggingInfoVM noggingInfo)
                                     {
                                         // Appended to the freshly computed name, so running
                                         // SetTabNames twice does not stack suffixes.
                                         parameter.DisplayName +=
-                                            NoggingInfoVM.GetRomanNumberFromIndexSkipFirst((parameter as NoggingInfoVM).Index);
+                                            NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(noggingInfo.Index);
                                     }
 
-                                    if (parameter is NoggingBlockVm)
+                                    if (parameter is NoggingBlockVm noggingBlock)
                                     {
                                         parameter.DisplayName +=
-                                            (parameter as NoggingBlockVm).GetIndexString();
+                                            noggingBlock.GetIndexString();
                                     }
                                 }
 
@@ -1456,13 +1457,11 @@ public class TreeNodesInfoVM
                                 // inside their rule parameter values. Those inner entries are
                                 // renamed by the same rules, except that only "CustomHeaderSill"
                                 // and "CustomDisplayName" are skipped.
-                                if (parameter is QuariNia.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.Openings
-                                    .DoubleTabOpeningRuleParameterProviderBase)
+                                if (parameter is DoubleTabOpeningRuleParameterProviderBase doubleTabProvider)
                                 {
                                     try
                                     {
-                                        foreach (var ruleParameter in (parameter as QuariNia.Revit.FramingExtensions4D.Classes.DataClasses
-                                            .DefaultConfig.ViewModel.Openings.DoubleTabOpeningRuleParameterProviderBase).RuleParameters)
+                                        foreach (var ruleParameter in doubleTabProvider.RuleParameters)
                                         {
                                             // Only values that are provider collections are
                                             // walked. Other value types are ignored.
@@ -1477,17 +1476,16 @@ public class TreeNodesInfoVM
                                                         pr.DisplayName = GetTabName(Ct, pr.TAG, pr.GroupName,
                                                             pr.StudsType, mt);
 
-                                                        if (pr is NoggingInfoVM)
+                                                        if (pr is NoggingInfoVM prNoggingInfo)
                                                         {
                                                             pr.DisplayName +=
-                                                                NoggingInfoVM.GetRomanNumberFromIndexSkipFirst((pr as NoggingInfoVM)
-                                                                    .Index);
+                                                                NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(prNoggingInfo.Index);
                                                         }
 
-                                                        if (pr is NoggingBlockVm)
+                                                        if (pr is NoggingBlockVm prNoggingBlock)
                                                         {
                                                             pr.DisplayName +=
-                                                                (pr as NoggingBlockVm).GetIndexString();
+                                                                prNoggingBlock.GetIndexString();
                                                         }
                                                     }
                                                 }

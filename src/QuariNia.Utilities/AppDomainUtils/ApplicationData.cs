@@ -49,9 +49,7 @@ public class ApplicationData
         subProductFolder = ConfigAppDomain.GetValue("ApplicationData_SubProductG81_HACK", subProductFolder);
 
         string _folder = System.IO.Path.Combine(productFolder, subProductFolder);
-        var local = System.IO.Path.Combine(appData, _folder);
-
-        return local;
+        return System.IO.Path.Combine(appData, _folder);
     }
 
     public static string GetFolderInApplicationDataAndToolFolder(string folderName, bool createIfNotExist = true)
@@ -103,8 +101,7 @@ public class ApplicationData
     public static string GetApplicationDataAndToolFolder(string t4rName, string toolWithVersionName)
     {
         var appData = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
-        var combine = System.IO.Path.Combine(appData, t4rName, toolWithVersionName);
-        return combine;
+        return System.IO.Path.Combine(appData, t4rName, toolWithVersionName);
     }
     public static string GetApplicationData()
     {
@@ -113,8 +110,7 @@ public class ApplicationData
         var rootFolder = Properties.Resources.ApplicationData_ProductG81;
         var productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductG81", rootFolder);
 
-        var local = System.IO.Path.Combine(appData, productFolder);
-        return local;
+        return System.IO.Path.Combine(appData, productFolder);
     }
     /// <summary>
     /// Only in this overload, CLT, OAK and documentation products read the sub-product folder from
@@ -322,8 +318,7 @@ public class ApplicationData
     public static string GetToolNameFolderName()
     {
         var rootFolder = Properties.Resources.ApplicationData_ProductG81;
-        var productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductG81", rootFolder);
-        return productFolder;
+        return ConfigAppDomain.GetValue("ApplicationData_ProductG81", rootFolder);
     }
     /// <summary>
     /// fileExistsAction is not used; this only makes sure the nested folder exists and returns its
@@ -487,8 +482,7 @@ public class ApplicationData
     {
         string _folder = System.IO.Path.Combine(productFolder, subProductFolder);
         var full = System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData), _folder);
-        string path = GetFullPath(full, sFileName, FileExistsAction.None);
-        return path;
+        return GetFullPath(full, sFileName, FileExistsAction.None);
     }
 
     /// <summary>
@@ -660,8 +654,7 @@ public class ApplicationData
     }
     public static string GetFilePath(string sFileName)
     {
-        string path = GetFileName(sFileName, false);
-        return path;
+        return GetFileName(sFileName, false);
     }
     /// <summary>
     /// Copy and then delete; the target is cleared first so that Copy without overwrite can
@@ -722,8 +715,7 @@ public class ApplicationData
         string _folder = System.IO.Path.Combine(productFolder, subProductFolder);
         var appData = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
 
-        var combine = System.IO.Path.Combine(appData, _folder);
-        return combine;
+        return System.IO.Path.Combine(appData, _folder);
     }
     public static void DeleteFileByFullPath(string fullPath)
     {

@@ -23,7 +23,7 @@ public class ConfigAppDomain
 
     public static string GetComponentLibaryPathToMetricOrImperial()
     {
-        return GetValue("PelreLiaRevitBidExtentionsG81.LibraryPathFull", "").ToString();
+        return GetValue("PelreLiaRevitBidExtentionsG81.LibraryPathFull", "");
     }
     public static void SetComponentLibaryPath(string path)
     {
@@ -38,7 +38,7 @@ public class ConfigAppDomain
     }
     public static string GetComponentLibaryPath()
     {
-        return GetValue("PelreLiaRevitBidExtentionsG81.LibraryPath", "").ToString();
+        return GetValue("PelreLiaRevitBidExtentionsG81.LibraryPath", "");
     }
     public static void SetComponentLibaryPathDomain(string path)
     {
@@ -56,7 +56,7 @@ public class ConfigAppDomain
 
         try
         {
-            return GetValue("QuariNia.Domain.LibraryPath", "").ToString();
+            return GetValue("QuariNia.Domain.LibraryPath", "");
 
         }
         catch
@@ -70,7 +70,7 @@ public class ConfigAppDomain
     {
         try
         {
-            return GetValue("Ac.Domain.DataFolderPath", "").ToString();
+            return GetValue("Ac.Domain.DataFolderPath", "");
         }
         catch
         {
@@ -189,7 +189,7 @@ public class ConfigAppDomain
     }
     public static string GetComponentDisplayName()
     {
-        return GetValue("PelreLiaRevitBidExtentionsG81.ComponentDisplayName", "").ToString();
+        return GetValue("PelreLiaRevitBidExtentionsG81.ComponentDisplayName", "");
     }
     public static void SetActiveFunction(string value)
     {
@@ -197,11 +197,11 @@ public class ConfigAppDomain
     }
     public static string GetActiveFunction()
     {
-        return GetValue("PelreLiaRevitBidExtentionsG81.ActiveFunction", "").ToString();
+        return GetValue("PelreLiaRevitBidExtentionsG81.ActiveFunction", "");
     }
     public static string GetComponentName()
     {
-        return GetValue("PelreLiaRevitBidExtentionsG81.ComponentName", "tools4revit").ToString();
+        return GetValue("PelreLiaRevitBidExtentionsG81.ComponentName", "tools4revit");
     }
     public static void SetDisplayVersion(string displayVersion)
     {
@@ -209,7 +209,7 @@ public class ConfigAppDomain
     }
     public static string GetDisplayVersion()
     {
-        return GetValue("PelreLiaRevitBidExtentionsG81.DisplayVersion", "").ToString();
+        return GetValue("PelreLiaRevitBidExtentionsG81.DisplayVersion", "");
     }
     public static void SetComponentProgramDataForlder(string programDataForlder)
     {
@@ -217,7 +217,7 @@ public class ConfigAppDomain
     }
     public static string GetComponentProgramDataForlder()
     {
-        return GetValue("PelreLiaRevitBidExtentionsG81.ProgramDataForlder", "").ToString();
+        return GetValue("PelreLiaRevitBidExtentionsG81.ProgramDataForlder", "");
     }
     public static void ShowHelp()
     {

@@ -49,13 +49,10 @@ public class MainWindowIconProvider : MarkupExtension, IValueConverter
     {
         try
         {
-            var icon = _default;
-            icon = _default;
-
             // Passing a Window also sets its Icon as a side effect; any other value only gets the
             // image returned.
-            if (value is Window mainWindow) mainWindow.Icon = icon;
-            return icon;
+            if (value is Window mainWindow) mainWindow.Icon = _default;
+            return _default;
         }
         catch (Exception)
         {
@@ -81,7 +78,7 @@ public class MainWindowIconProvider : MarkupExtension, IValueConverter
     {
         var path = "pack://application:,,,/QuariNia.Wpf.Controls;component/Resources/default_icon16.ico";
 
-        var image = new BitmapImage(new Uri(string.Format(path)));
+        var image = new BitmapImage(new Uri(path));
 
         return image.ToIcon16();
     }

@@ -152,11 +152,10 @@ public class PartOrSheathingConfigurationTreeWindowVM<T> : TreeWindowVM where T 
             Data = partConfigurationVm.SheatingDimensionSettings
         };
 
-        var sheathingTabProvider = sheathingDimensionsTab;
         var sheathingDimensions = new TreeViewNodeProvider(Localization.GetString("globalCaptionPartDimensions"),
             new ObservableCollectionEx<ITreeViewTabProvider>()
             {
-                    sheathingTabProvider
+                    sheathingDimensionsTab
             }, "SheatingDimensions")
             {
                 ImageResourceName = TreeImagesBasePathPartConf + "SheathingDimensionsTree.png",

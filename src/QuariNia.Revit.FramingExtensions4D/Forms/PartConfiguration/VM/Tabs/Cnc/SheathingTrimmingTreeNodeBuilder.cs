@@ -126,7 +126,7 @@ public class SheathingTrimmingTreeNodeBuilder
             }
 
             // Makes an XML deep clone so that edits to the new tab do not touch the source item.
-            var configItem = ObjectCopier.CloneXML((tabsProvider as TreeViewTabProviderBase).Data as SheetingTrimmingConfig);
+            var configItem = ObjectCopier.CloneXML(tabsProvider.Data as SheetingTrimmingConfig);
 
             if (configItem == null)
             {
@@ -177,7 +177,7 @@ public class SheathingTrimmingTreeNodeBuilder
                 return;
             }
 
-            _config.ConfigItems.Remove((tabsProvider as TreeViewTabProviderBase).Data as SheetingTrimmingConfig);
+            _config.ConfigItems.Remove(tabsProvider.Data as SheetingTrimmingConfig);
             // The index is read before removal so a neighbour can be selected afterward.
             var index = node.TabsProvider.IndexOf(tabsProvider);
             node.TabsProvider.Remove(tabsProvider);
