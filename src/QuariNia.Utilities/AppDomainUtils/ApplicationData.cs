@@ -540,11 +540,11 @@ public class ApplicationData
     {
         var appData = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
 
-        var full = System.IO.Path.Combine(Properties.Resources.ApplicationData_ProductG81, Properties.Resources.ApplicationData_SubProductG81);
-        var _folder = System.IO.Path.Combine(appData, full);
+        var _folder = System.IO.Path.Combine(Properties.Resources.ApplicationData_ProductG81, Properties.Resources.ApplicationData_SubProductG81);
+        var full = System.IO.Path.Combine(appData, _folder);
 
-        string path = _folder + @"\test_Permissions.txt";
-        if (System.IO.Directory.Exists(_folder))
+        string path = full + @"\test_Permissions.txt";
+        if (System.IO.Directory.Exists(full))
         {
             try
             {
@@ -784,7 +784,7 @@ public class ApplicationData
         try
         {
             var libraryPaths = application.ControlledApplication.GetLibraryPaths();
-            string subProductFolder = "T4B " + displayName;
+            string prefixedName = "T4B " + displayName;
             bool saveChanges = false;
             if (libraryPaths.ContainsKey(displayName))
             {
@@ -792,16 +792,16 @@ public class ApplicationData
                 saveChanges = true;
             }
 
-            if (libraryPaths.ContainsKey(subProductFolder))
+            if (libraryPaths.ContainsKey(prefixedName))
             {
-                libraryPaths.Remove(subProductFolder);
+                libraryPaths.Remove(prefixedName);
                 saveChanges = true;
             }
 
-            subProductFolder = "T4R " + displayName;
-            if (libraryPaths.ContainsKey(subProductFolder))
+            prefixedName = "T4R " + displayName;
+            if (libraryPaths.ContainsKey(prefixedName))
             {
-                libraryPaths.Remove(subProductFolder);
+                libraryPaths.Remove(prefixedName);
                 saveChanges = true;
             }
             if (saveChanges)

@@ -346,9 +346,9 @@ public class PartOrSheathingConfigurationTreeWindowVM<T> : TreeWindowVM where T 
             Data = partConfigurationVm.FreeEndConnectionSettings.FreeEndEndConnectionSheatingSettings
         };
 
-        var lFreeConnectionLocalizationString = Localization.GetString("globalCaptionFreeEndConnection");
+        var freeConnectionLocalizationString = Localization.GetString("globalCaptionFreeEndConnection");
 
-        var freeConnectionNode = new TreeViewNodeProvider(lFreeConnectionLocalizationString,
+        var freeConnectionNode = new TreeViewNodeProvider(freeConnectionLocalizationString,
             new ObservableCollectionEx<ITreeViewTabProvider>()
             {
                         freeStartEndInnerTab,
@@ -667,9 +667,9 @@ public class PartOrSheathingConfigurationTreeWindowVM<T> : TreeWindowVM where T 
             Data = sheathingConfigVm.FreeEndConnectionSettings.FreeEndEndConnectionSheatingSettings,
         };
 
-        var lFreeConnectionLocalizationString = Localization.GetString("globalCaptionFreeEndConnection");
+        var freeConnectionLocalizationString = Localization.GetString("globalCaptionFreeEndConnection");
 
-        var freeConnectionNode = new TreeViewNodeProvider(lFreeConnectionLocalizationString,
+        var freeConnectionNode = new TreeViewNodeProvider(freeConnectionLocalizationString,
             new ObservableCollectionEx<ITreeViewTabProvider>()
             {
                         freeStartEndInnerTab,

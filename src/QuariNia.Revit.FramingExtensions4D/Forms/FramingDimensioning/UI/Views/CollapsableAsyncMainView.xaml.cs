@@ -137,13 +137,13 @@ namespace QuariNia.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
         public override void OnApplyTemplate()
         {
             // Find the button from the XAML file base on the name of the control.
-            DependencyObject maximizeObject = GetTemplateChild("btnCollapse");
+            DependencyObject collapseButton = GetTemplateChild("btnCollapse");
             // If the template has no button with this name, the window cannot be collapsed by the
             // user.
-            if (maximizeObject != null)
+            if (collapseButton != null)
             {
                 // Add event handler when the button is clicked.
-                ((Button)maximizeObject).Click += btnCollapseClick;
+                ((Button)collapseButton).Click += btnCollapseClick;
             }
 
             // The handler is attached on every template application, so a template applied twice
@@ -162,16 +162,16 @@ namespace QuariNia.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
             _startCollapsed = true;
 
             // First get the collapse button control.
-            DependencyObject maximizeObject = GetTemplateChild("btnCollapse");
+            DependencyObject collapseButton = GetTemplateChild("btnCollapse");
 
             // The icon change below also requires the template, so it is skipped when this is
             // called before the template is applied.
             Width = _widthCollapsed;
 
-            if (maximizeObject != null)
+            if (collapseButton != null)
             {
                 // Change the icon.
-                FrameworkElement contentObject = ((Button)maximizeObject).Content as XamlImage;
+                FrameworkElement contentObject = ((Button)collapseButton).Content as XamlImage;
                 // Assumes the button content is a XamlImage; any other content makes contentObject
                 // null here.
                 contentObject.SetResourceReference(Control.TemplateProperty, "Icon_ArrowsRight");
