@@ -87,8 +87,8 @@ public class ColorRGB
             var ti = temp1 + mf;
             var ti2 = temp2 - mf;
 
-            // For example, H 0.25, S 1, L 0.5 gives i 1 and f 0.5, so R = G... no, R = 0.5, G = 1,
-            // B = 0, which becomes (128, 255, 0).
+            // For example, H 0.25, S 1, L 0.5 gives i 1 and f 0.5, so R = 0.5, G = 1 and B = 0,
+            // which becomes (128, 255, 0).
             switch (i)
             {
                 case 0:
